@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ChangeMaterial : MonoBehaviour {
+
+	public int MaterialCount;
+	public bool ParetGetJudge;
+	public int index;
+}
