@@ -6,6 +6,8 @@ public class TimeStartterStopper : MonoBehaviour
 
     public GameObject NextGUI;
 
+    public string SaveName;
+
     void Start()
     {
 
@@ -28,6 +30,8 @@ public class TimeStartterStopper : MonoBehaviour
         {
             // Stopping before Effect freezes the time shown in the enlarged label.
             TimerCount.GetComponent<TimeCount>().TimerStartJudge = false;
+
+            TimerCount.GetComponent<TimeCount>().SendMessage(SaveName);
 
             TimerCount.GetComponent<TimeCount>().SendMessage("Effect");
 
