@@ -84,6 +84,10 @@ namespace UnityEngine {
 			values[key] = value;
 		}
 
+		public static bool HasKey (string key) {
+			return values.ContainsKey(key);
+		}
+
 		public static void DeleteKey (string key) {
 			values.Remove(key);
 		}
