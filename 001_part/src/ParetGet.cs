@@ -129,9 +129,7 @@ public class ParetGet : MonoBehaviour {
 
 			if(MainController.GetComponent<ChangeMaterial>().index == 4)
 			{
-				// The other steps are multiples of 72, and 4 times 72 is 288, while this offset is
-				// 287.
-				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 287 , 0);
+				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 288 , 0);
 				
 			}
 		}
