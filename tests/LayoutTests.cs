@@ -60,12 +60,17 @@ public class LayoutTests : Scene {
 		Host.ClearScene();
 		LayOut(new Vector3(0, 0, 0), Quaternion.identity);
 		red.rotation = Quaternion.Euler(0, 45, 0);
+		Transform unsaved = Block("YellowBlock0(Clone)", GameObject.Find("BlockParent"));
+		unsaved.position = new Vector3(7, 7, 7);
+		unsaved.rotation = red.rotation;
 		Host.Frame();
 
 		Assert.Equal(new Vector3(1, 2, 3), blue.position);
 		Assert.Equal(90, blue.eulerAngles.y, 3);
 		Assert.Equal(new Vector3(4, 5, 6), red.position);
 		Assert.Equal(Quaternion.identity, red.rotation);
+		Assert.Equal(new Vector3(7, 7, 7), unsaved.position);
+		Assert.Equal(45, unsaved.eulerAngles.y, 3);
 	}
 
 	[Fact]

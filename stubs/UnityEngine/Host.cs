@@ -13,6 +13,11 @@ namespace UnityEngine {
 			return prefab;
 		}
 
+		// Every active object of that name, for the host to read.
+		public static List<GameObject> FindAll (string name) {
+			return GameObject.scene.FindAll(o => o.active && o.name == name);
+		}
+
 		public static void PointAt (float x, float y) {
 			Input.mousePosition = new Vector3(x, y, 0);
 		}
