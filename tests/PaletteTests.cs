@@ -38,5 +38,11 @@ public class PaletteTests : Scene {
 		player.SendMessage("OnTriggerEnter", five.AddComponent<Collider>());
 		Assert.Equal(5, colours.MaterialCount);
 		Assert.Equal(318, wheel.transform.eulerAngles.y, 3);
+
+		colours.index = 0;
+		GameObject four = Make("Paret4");
+		four.tag = "R&B&Y&P";
+		player.SendMessage("OnTriggerEnter", four.AddComponent<Collider>());
+		Assert.Equal(30, wheel.transform.eulerAngles.y, 3);
 	}
 }

@@ -74,9 +74,9 @@ public class ParetGet : MonoBehaviour {
 			
 			if(MainController.GetComponent<ChangeMaterial>().index == 0)
 			{
-				// These offsets are spaced 45 degrees apart for indices 0 to 2, then jump by 90
-				// degrees for index 3.
-				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 45 , 0);
+				// Each step is 90 degrees, one quarter of the wheel, so index 0 to 3 maps to
+				// offsets 0, 90, 180 and 270.
+				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 0 , 0);
 			}
 
 			if(MainController.GetComponent<ChangeMaterial>().index == 1)
@@ -86,13 +86,13 @@ public class ParetGet : MonoBehaviour {
 
 			if(MainController.GetComponent<ChangeMaterial>().index == 2)
 			{
-				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 135 , 0);
+				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 180 , 0);
 				
 			}
 
 			if(MainController.GetComponent<ChangeMaterial>().index == 3)
 			{
-				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 225 , 0);
+				ColorParet.transform.rotation = Quaternion.Euler(0 , MainCamera.transform.eulerAngles.y + 270 , 0);
 				
 			}
 		}
