@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Spins while under the pointer; a click sets Judge here and on every Block entry, freezing them
 /// all, then starts the fade and sound fade-out.
 /// </summary>
-[System.Serializable]
 public class SelectLogoObj : MonoBehaviour
 {
   public bool Judge;
@@ -28,7 +26,7 @@ public class SelectLogoObj : MonoBehaviour
           Judge = true;
           for (int i = 0; i < Block.Length; i++)
           {
-            ((SelectLogoObj)Block[i].GetComponent(typeof(SelectLogoObj))).Judge = true;
+            Block[i].GetComponent<SelectLogoObj>().Judge = true;
           }
 
           GameObject.Find("FadeIn").SendMessage("Fade");

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Like SelectLogoObj, but also sends Select to the label named BlockText every frame while
 /// hovered.
 /// </summary>
-[System.Serializable]
 public class Selectobj : MonoBehaviour
 {
   public string BlockText;
@@ -29,10 +27,10 @@ public class Selectobj : MonoBehaviour
         if (Input.GetMouseButtonDown(0))
         {
           Judge = true;
-          // Each Block entry must carry a Selectobj, or the cast result is null.
+          // Each Block entry must carry a Selectobj, or GetComponent returns null.
           for (int i = 0; i < Block.Length; i++)
           {
-            ((Selectobj)Block[i].GetComponent(typeof(Selectobj))).Judge = true;
+            Block[i].GetComponent<Selectobj>().Judge = true;
           }
 
           GameObject.Find("FadeIn").SendMessage("Fade");

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Never locks: it keeps turning slowly backwards when not pointed at, and every click re-sends the
 /// fades.
 /// </summary>
-[System.Serializable]
 public class TitleStartSelect : MonoBehaviour
 {
   public virtual void Start()

@@ -58,11 +58,7 @@ namespace UnityEngine {
 		}
 
 		public T GetComponent<T> () where T : Component {
-			return (T)GetComponent(typeof(T));
-		}
-
-		public Component GetComponent (Type type) {
-			return components.Find(type.IsInstanceOfType);
+			return (T)components.Find(c => c is T);
 		}
 
 		public T[] GetComponents<T> () where T : Component {
@@ -106,10 +102,6 @@ namespace UnityEngine {
 
 		public T GetComponent<T> () where T : Component {
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent (Type type) {
-			return gameObject.GetComponent(type);
 		}
 
 		public void SendMessage (string methodName, object value = null) {
