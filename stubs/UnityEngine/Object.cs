@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: objects, components and transforms, kept in memory.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
